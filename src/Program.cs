@@ -52,12 +52,15 @@ namespace Day4_1
             int tal1 = readIntegerFromConsole();
             int tal2 = readIntegerFromConsole();
 
-            // start med den mindste af de to tal som divisor og tæl ned
+            // start med den mindste af de to tal (uden fortegn, og ikke 0) som divisor og tæl ned
 
             int divisor;
             // Counting down from the smaller number means the first divisor that fits both is the
-            // greatest one, e.g. 12 and 18 tries 12, 11, ... 7 and stops at 6.
-            for (divisor = Math.Min(tal1, tal2); divisor > 0; divisor--)
+            // greatest one, e.g. 12 and 18 tries 12, 11, ... 7 and stops at 6. A sign changes no
+            // divisor and every number divides 0, so the count starts at the smaller size that is
+            // not 0, taken as long since int.MinValue has no size as an int.
+            long size1 = Math.Abs((long)tal1), size2 = Math.Abs((long)tal2);
+            for (divisor = (int)Math.Min(size1 == 0 ? size2 : size1, size2 == 0 ? size1 : size2); divisor > 0; divisor--)
             {
                 // tjek at der er rest 0 ved at dividere tal 1 og tal 2. Husk % er sådan en der finder resten 
                 if (tal1 % divisor == 0 && tal2 % divisor == 0)

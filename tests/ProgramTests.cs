@@ -38,6 +38,8 @@ namespace Day4_1.Tests
             Assert.Contains("Please enter a number:abc\nThat does not appear to be a number\n" +
                             "Please enter a number:12\nPlease enter a number:18\n" +
                             "The greatest common denomitor is 6\n", output);
+            // Signs don't change what divides a number, and every number divides 0.
+            Assert.Contains("The greatest common denomitor is 12\n", RunProgram("-12\n0\nxy"));
         }
 
         [Fact]
